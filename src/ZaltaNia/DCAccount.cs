@@ -32,49 +32,63 @@ namespace ZaltaNia
 
     public class DCAccount
     {
+        static String accountId;
+
         public static void login(String accountId)
         {
+            login(accountId, null);
         }
 
         public static void login(String accountId, String gameServer)
         {
+            DCAccount.accountId = accountId;
+            DCAgent.report("DCAccount_login", accountId, gameServer);
         }
 
         public static void logout()
         {
+            DCAgent.report("DCAccount_logout");
+            accountId = null;
         }
 
         public static String getAccountId()
         {
-            return null;
+            return accountId;
         }
 
         public static void setAccountType(DCAccountType type)
         {
+            DCAgent.report("DCAccount_setAccountType", type);
         }
 
         public static void setLevel(int level)
         {
+            DCAgent.report("DCAccount_setLevel", level);
         }
 
         public static void setGender(DCGender gender)
         {
+            DCAgent.report("DCAccount_setGender", gender);
         }
 
         public static void setAge(int age)
         {
+            DCAgent.report("DCAccount_setAge", age);
         }
 
         public static void setGameServer(String server)
         {
+            DCAgent.report("DCAccount_setGameServer", server);
         }
 
         public static void addTag(String tag, String subTag)
         {
+            DCAgent.report("DCAccount_addTag", tag, subTag);
         }
 
         public static void removeTag(String tag, String subTag)
         {
+            DCAgent.report("DCAccount_removeTag", tag, subTag);
         }
     }
 }

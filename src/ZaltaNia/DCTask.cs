@@ -16,14 +16,18 @@ namespace ZaltaNia
     {
         public static void begin(String taskId, DCTaskType type)
         {
+            DCAgent.beginTiming("DCTask_" + taskId);
+            DCAgent.report("DCTask_begin", taskId, type);
         }
 
         public static void complete(String taskId)
         {
+            DCAgent.report("DCTask_complete", taskId, DCAgent.endTiming("DCTask_" + taskId));
         }
 
         public static void fail(String taskId, String reason)
         {
+            DCAgent.report("DCTask_fail", taskId, reason, DCAgent.endTiming("DCTask_" + taskId));
         }
     }
 }
