@@ -1,5 +1,5 @@
 # Stands in for the ZaltaNia analytics server: prints each report it is sent and
-# answers GET /config with the JSON file named on its command line.
+# answers GET /config with the JSON file it is given.
 import sys
 from http.server import BaseHTTPRequestHandler, HTTPServer
 

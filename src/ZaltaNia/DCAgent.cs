@@ -63,13 +63,21 @@ namespace ZaltaNia
 
         public static void uploadNow()
         {
-            lock (queue)
+            lock (http)
             {
                 try
                 {
-                    if (http.PostAsync(server + "report", new StringContent(String.Join("\n", queue))).Result.IsSuccessStatusCode)
+                    String[] lines;
+                    lock (queue)
                     {
-                        queue.Clear();
+                        lines = queue.ToArray();
+                    }
+                    if (http.PostAsync(server + "report", new StringContent(String.Join("\n", lines))).Result.IsSuccessStatusCode)
+                    {
+                        lock (queue)
+                        {
+                            queue.RemoveRange(0, lines.Length);
+                        }
                     }
                 }
                 catch (Exception)

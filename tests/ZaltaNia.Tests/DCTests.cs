@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
-using System.Text;
 using System.Text.Json;
 using System.Threading;
 using System.Threading.Tasks;
@@ -32,7 +31,7 @@ namespace ZaltaNia
                 {
                     var context = listener.GetContext();
                     received.AddRange(new StreamReader(context.Request.InputStream).ReadToEnd().Split('\n', StringSplitOptions.RemoveEmptyEntries));
-                    context.Response.OutputStream.Write(Encoding.UTF8.GetBytes("""{"i":"7","l":"8000000000","b":"true","s":"hi","bad":"x"}"""));
+                    context.Response.OutputStream.Write("""{"i":"7","l":"8000000000","b":"true","s":"hi","bad":"x"}"""u8);
                     context.Response.Close();
                 }
             }
@@ -66,8 +65,13 @@ namespace ZaltaNia
             DCAgent.reportError("first", "a");
             DCAgent.uploadNow();
             listener.Start();
+            var upload = Task.Run(sent);
+            Thread.Sleep(500);
+            var late = Task.Run(() => DCAgent.reportError("late", "b")).Wait(1000);
             Task.Run(serve);
-            Assert.Equal("""DCAgent_reportError["first","a"]""", sent());
+            Assert.True(late);
+            Assert.Equal("""DCAgent_reportError["first","a"]""", upload.Result);
+            Assert.Equal("""DCAgent_reportError["late","b"]""", sent());
         }
 
         [Fact]
@@ -118,31 +122,14 @@ namespace ZaltaNia
         }
 
         [Fact]
-        public void coinsReport()
+        public void economyReports()
         {
             DCCoin.gainInLevel("quest", "gold", 10, 110, "L1");
-            Assert.Equal("""DCCoin_gainInLevel["quest","gold",10,110,"L1"]""", sent());
-        }
-
-        [Fact]
-        public void itemsReport()
-        {
             DCItem.buyInLevel("sword", "weapon", 1, 50, "gold", "shop", "L2");
-            Assert.Equal("""DCItem_buyInLevel["sword","weapon",1,50,"gold","shop","L2"]""", sent());
-        }
-
-        [Fact]
-        public void paymentsReport()
-        {
             DCVirtualCurrency.paymentSuccessInLevel("o1", 6.5, "USD", "card", "L3");
-            Assert.Equal("""DCVirtualCurrency_paymentSuccessInLevel["o1",6.5,"USD","card","L3"]""", sent());
-        }
-
-        [Fact]
-        public void cardGamesReport()
-        {
             DCCardsGame.play("r1", "poker", "chips", -20, 2, 78);
-            Assert.Equal("""DCCardsGame_play["r1","poker","chips",-20,2,78]""", sent());
+            Assert.Equal("""DCCoin_gainInLevel["quest","gold",10,110,"L1"] DCItem_buyInLevel["sword","weapon",1,50,"gold","shop","L2"] """
+                + """DCVirtualCurrency_paymentSuccessInLevel["o1",6.5,"USD","card","L3"] DCCardsGame_play["r1","poker","chips",-20,2,78]""", sent());
         }
 
         [Fact]
