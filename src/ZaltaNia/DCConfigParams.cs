@@ -12,8 +12,8 @@ namespace ZaltaNia
         {
             try
             {
-                var json = DCAgent.http.GetStringAsync(DCAgent.server + "config?appId=" + DCAgent.appId).Result;
-                parameters = JsonSerializer.Deserialize<Dictionary<String, String>>(json);
+                parameters = JsonSerializer.Deserialize<Dictionary<String, String>>(
+                    DCAgent.http.GetStringAsync(DCAgent.server + "config?appId=" + DCAgent.appId).Result);
             }
             catch (Exception)
             {
